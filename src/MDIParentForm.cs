@@ -22,6 +22,28 @@ namespace Method2
         {
             InitializeComponent();
         }
+        private void initForm()
+        {
+            UrlTable = new DataTable();
+            UrlTable.Columns.Add("url", typeof(String));
+            UrlTable.Columns.Add("lenght", typeof(Int64));
+            UrlTable.Columns.Add("all", typeof(String));
+            UrlTable.Columns.Add("fileclass", typeof(String));
+            fileClassTable = new DataTable();
+            fileClassTable.Columns.Add("fileclass", typeof(String));
+            dataGridView1.AutoGenerateColumns = false;
+            dataGridView1.DataSource = UrlTable.DefaultView;
+            comboBox1.DisplayMember = "fileclass";
+            comboBox1.ValueMember = "fileclass";
+            comboBox1.DataSource = fileClassTable;
+            fileClassList = "*.mp4,*.flv,*.f4v,*.swf,*.mp3,*.wma,*.wmv,*.avi,*.rmvb";
+            // The designer checks these before it attaches CheckedChanged, so their filters are applied here.
+            radioButton_CheckedChanged(radioButtonMedieFile, EventArgs.Empty);
+            radioButtonLenght_CheckedChanged(radioButtonLenghtAll, EventArgs.Empty);
+            // The capturing thread does not wait: setUrlTable's own size request passes through the capture.
+            Module1.headHandler = delegate(String head) { BeginInvoke(new delegateSetUrlTable(setUrlTable), head); };
+        }
+
         private delegate void delegateSetTextBox(String text);
         private void setTextBox(String text)
         {
