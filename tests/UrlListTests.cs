@@ -38,15 +38,15 @@ namespace Method2.Tests
         }
 
         [Fact]
-        public void SetUrlTable_BuildsTheAddressFromTheHostOrKeepsAnAbsoluteOne_AndListsItOnce()
+        public void SetUrlTable_BuildsTheAddressFromTheHostOrKeepsAnAbsoluteOne_ListsItOnce_AndTypesOnlyExtensions()
         {
-            server.Add("/a/v.mp4", new byte[10]).Add("/w.flv", new byte[20]);
+            server.Add("/a/v.mp4", new byte[10]).Add("/w.flv", new byte[20]).Add("/dir/file", "x");
+            Check("radioButtonAll");
             Capture(Get("/a/v.mp4"));
             Capture("GET " + server.Url("/w.flv") + " HTTP/1.1\r\nHost: elsewhere\r\n\r\n");
-            Capture(Get("/a/v.mp4"));
-            Application.DoEvents();
-            Assert.Equal(new[] { server.Url("/a/v.mp4"), server.Url("/w.flv") }, Shown());
-            Assert.Equal(new object[] { 10L, 20L }, Grid().Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value).ToArray());
+            Listed("/a/v.mp4", "/dir/file");
+            Assert.Equal(new[] { server.Url("/a/v.mp4"), server.Url("/w.flv"), server.Url("/dir/file") }, Shown());
+            Assert.Equal(new object[] { 10L, 20L, 1L }, Grid().Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value).ToArray());
             Assert.Equal(1, server.Count("/a/v.mp4"));
             Assert.Equal(new[] { ".mp4", ".flv" }, Types());
         }
@@ -59,16 +59,6 @@ namespace Method2.Tests
             Capture("GET /v.mp4\r\nHost: " + server.HostPort + "\r\n\r\n");
             Assert.Empty(Shown());
             Assert.Empty(server.Requests);
-        }
-
-        [Fact]
-        public void SetUrlTable_KeepsAFileWithoutExtensionOutOfTheTypeList()
-        {
-            server.Add("/dir/file", "x");
-            Check("radioButtonAll");
-            Listed("/dir/file");
-            Assert.Equal(new[] { server.Url("/dir/file") }, Shown());
-            Assert.Empty(Types());
         }
 
         [Fact]
