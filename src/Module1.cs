@@ -61,7 +61,8 @@ namespace Method2
                 StringBuilder head = new StringBuilder();
                 int b;
                 while (!head.ToString().EndsWith("\r\n\r\n") && (b = cs.ReadByte()) > -1) { head.Append((char)b); }
-                String[] lines = head.ToString().Split(new String[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                String text = head.ToString();
+                String[] lines = text.Split(new String[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                 String[] request = lines[0].Split(' ');
                 byte[] answer;
                 if (request[0] == "CONNECT")
@@ -74,7 +75,7 @@ namespace Method2
                 else
                 {
                     Uri target = new Uri(request[1]);
-                    if (headHandler != null) { headHandler(head.ToString()); }
+                    if (headHandler != null) { headHandler(text); }
                     StringBuilder forward = new StringBuilder(request[0] + " " + target.PathAndQuery + " " + request[2] + "\r\n");
                     for (int i = 1; i < lines.Length; i++)
                     {
