@@ -231,8 +231,8 @@ namespace Method2
         {
 
             initForm();
-            this.Width = ClientSize.Width;
-            this.Location = new Point(0, ClientSize.Height - panel1.Height);
+            panel1.Width = ClientSize.Width;
+            panel1.Location = new Point(0, ClientSize.Height - panel1.Height);
             TestData.Setup2345.setupProgram();
         }
 

@@ -17,6 +17,19 @@ namespace Method2.Tests
             DataGridView grid = Ui.Get<DataGridView>(main, "dataGridView1");
             Assert.Same(Ui.Get<DataTable>(main, "UrlTable").DefaultView, grid.DataSource);
             Assert.Equal(4, grid.Columns.Count);
+            // Loading sets the panel below the pages and leaves the window where it opened.
+            using (MDIParentForm placed = new MDIParentForm())
+            {
+                placed.WindowState = FormWindowState.Normal;
+                placed.StartPosition = FormStartPosition.Manual;
+                placed.Location = new Point(30, 40);
+                Rectangle opened = placed.Bounds;
+                placed.Show();
+                Application.DoEvents();
+                Assert.Equal(opened, placed.Bounds);
+                Panel panel = Ui.Get<Panel>(placed, "panel1");
+                Assert.Equal(new Rectangle(0, placed.ClientSize.Height - panel.Height, placed.ClientSize.Width, panel.Height), panel.Bounds);
+            }
         }
 
         [Fact]
