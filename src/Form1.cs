@@ -4,16 +4,16 @@ using System.Windows.Forms;
 
 namespace Method2
 {
-    public delegate void FCsdelegateWebbrowserNewWindow(String newUrl);
-    public delegate void FCSdelegateWebbrowserCompleted();
+    public delegate void delegateWebbrowserNewWindow(String newUrl);
+    public delegate void delegateWebbrowserCompleted();
 
     /// <summary>
     /// One web page of the main window: an address box above the browser.
     /// </summary>
     public partial class Form1 : Form
     {
-        public event FCsdelegateWebbrowserNewWindow DRARIRAWebbrowserNewWindow;
-        public event FCSdelegateWebbrowserCompleted DRARIRAWebbrowserCompleted;
+        public event delegateWebbrowserNewWindow WebbrowserNewWindow;
+        public event delegateWebbrowserCompleted WebbrowserCompleted;
 
         public Form1(string url)
         {
@@ -37,9 +37,9 @@ namespace Method2
         {
             Text = webBrowser1.DocumentTitle;
             textBoxUrl.Text = Convert.ToString(webBrowser1.Url);
-            if (DRARIRAWebbrowserCompleted != null)
+            if (WebbrowserCompleted != null)
             {
-                DRARIRAWebbrowserCompleted();
+                WebbrowserCompleted();
             }
         }
 
@@ -48,9 +48,9 @@ namespace Method2
         private void webBrowser1_NewWindow(object sender, CancelEventArgs e)
         {
             e.Cancel = true;
-            if (DRARIRAWebbrowserNewWindow != null)
+            if (WebbrowserNewWindow != null)
             {
-                DRARIRAWebbrowserNewWindow(webBrowser1.StatusText);
+                WebbrowserNewWindow(webBrowser1.StatusText);
             }
         }
     }

@@ -199,8 +199,8 @@ namespace Method2
         private void newForm(string newUrl) 
         {
             Form1 f1 = new Form1(newUrl);
-            f1.DRARIRAWebbrowserNewWindow += new FCsdelegateWebbrowserNewWindow(fcswebbrowsNewwindow);
-            f1.DRARIRAWebbrowserCompleted += new FCSdelegateWebbrowserCompleted(setButtItem);
+            f1.WebbrowserNewWindow += new delegateWebbrowserNewWindow(webbrowserNewWindow);
+            f1.WebbrowserCompleted += new delegateWebbrowserCompleted(setButtItem);
             f1.MdiParent = this;
             f1.Width = ClientSize.Width;
             // Pages fill the client area above panel1, which the resize handler keeps at the
@@ -236,7 +236,7 @@ namespace Method2
             TestData.Setup2345.setupProgram();
         }
 
-        private void fcswebbrowsNewwindow(String newUrl)
+        private void webbrowserNewWindow(String newUrl)
         {
               newForm(newUrl);
         }
