@@ -216,14 +216,14 @@ namespace Method2
         //开启嗅探
         private void starHook() 
         {
-            Module1.ye();
+            Module1.startCapture();
             buttonStar.Enabled = false;
             buttonStop.Enabled = true;
         }
         //停止嗅探
         private void stopHook() 
         {
-            Module1.yf();//关闭之前已连接的代理
+            Module1.stopCapture();//关闭之前已连接的代理
             buttonStar.Enabled = true;
             buttonStop.Enabled = false;
         }

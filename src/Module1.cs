@@ -18,7 +18,7 @@ namespace Method2
         private static IWebProxy oldProxy;
 
         //开启嗅探
-        public static void ye()
+        public static void startCapture()
         {
             listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -28,7 +28,7 @@ namespace Method2
         }
 
         //关闭代理
-        public static void yf()
+        public static void stopCapture()
         {
             if (listener == null) { return; }
             listener.Stop();
