@@ -102,7 +102,7 @@ namespace Method2
                 {
                     Temp = sendsplit[i].Trim();
                     nxbegin = Temp.IndexOf(" ");
-                    nxend = (Temp).LastIndexOf(" ");
+                    nxend = Temp.LastIndexOf(" ");
                     // For "GET /a/b.mp4 HTTP/1.1", nxbegin=3, nxend=12 and the last '/' is at 17,
                     // so i=17-12-1=4 and the scheme is "http". A line with no '/' after its last
                     // space gives i<1 and is ignored.
@@ -111,7 +111,7 @@ namespace Method2
                     // In the example above, nxlen=12-3-1=8, which takes the target "/a/b.mp4".
                     nxlen = nxend - nxbegin - 1;
                     if (nxlen < 1) { return; }
-                    SendUrl = Temp.Substring(nxend + 1, i).ToString().ToLower();
+                    SendUrl = Temp.Substring(nxend + 1, i).ToLower();
                     SendUrl = SendUrl + "://";
                     tempStr = Temp.Substring(nxbegin + 1, nxlen).Trim();
                     // A target that already starts with the scheme is an absolute URL and is kept
@@ -190,9 +190,8 @@ namespace Method2
                     }
                 }
             }
-            catch (Exception ex) 
+            catch (Exception) 
             {
-                string s = ex.Message;
             }
         }
         
@@ -206,10 +205,7 @@ namespace Method2
             // Pages fill the client area above panel1, which the resize handler keeps at the
             // bottom.
             f1.Height = ClientSize.Height - panel1.Height;
-            var p = new Point();
-            p.X = 0;
-            p.Y = 0;
-            f1.Location = p;
+            f1.Location = new Point(0, 0);
             f1.Show();
         }
          
@@ -286,13 +282,10 @@ namespace Method2
              Form[] Children = MdiChildren;
             for (int i = 0; i < Children.Length; i++)
             {
-                Form1 f1=(Form1)Children[i];
+                Form f1=Children[i];
                 f1.Width=ClientSize.Width;
                 f1.Height=ClientSize.Height-panel1.Height;
-                 var p=new Point();
-                 p.X = 0;
-                 p.Y = 0;
-                 f1.Location = p;
+                f1.Location = new Point(0, 0);
             }
         }
 
